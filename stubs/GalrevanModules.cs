@@ -18,6 +18,7 @@ namespace GALREVAN.BaseFeedback.Business { }
 namespace GALREVAN.IndexedBaseCategory.Business { }
 namespace GALREVAN.SearchService.Business { }
 namespace GALREVAN.Framework.SignalRUtils { }
+
 namespace GALREVAN.FileManagementService.Business.Nodes.Interceptors
 {
     public interface INodeBeforeDeletedInterceptor { }
